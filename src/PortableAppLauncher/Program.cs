@@ -212,8 +212,7 @@ namespace PortableAppLauncher {
                     LauncherShortcut.Delete();
             }
 
-            Type tNetworkConnection = Type.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8"));
-            var shell = Activator.CreateInstance(tNetworkConnection) as WshShell;
+            var shell = Microsoft.VisualBasic.Interaction.CreateObject("WScript.Shell") as WshShell;
             var Shortcut = shell.CreateShortcut(LauncherShortcut.FullName) as IWshShortcut;
             Shortcut.Arguments = "";
             Shortcut.TargetPath = ProgramConfiguration.ExecutableFileInfo().FullName;
