@@ -61,7 +61,7 @@ namespace PortableAppLauncher.Tests {
 			var persistence = Directory.CreateDirectory(Path.Combine(localAppData, "Persistence")).FullName;
 			var shortcut = Path.Combine(Root, "Applications", "Portable App Launcher.lnk");
 
-			StartLauncherUntil(() => File.Exists(config) && File.Exists(shortcut));
+			StartLauncherUntil(() => File.Exists(shortcut) && File.ReadAllText(config).EndsWith("</ProgramConfiguration>"));
 			Assert.Contains("TargetPath=" + ExePath, File.ReadAllText(shortcut));
 
 			var current = File.ReadAllText(config);
