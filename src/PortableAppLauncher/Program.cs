@@ -35,51 +35,45 @@ namespace PortableAppLauncher {
 
         /// <summary>
         /// Writes the object as UTF-16 XML. With encryption, the XML is built in memory and only
-        /// the encrypted bytes reach the file. Exceptions are caught and discarded, so callers get
-        /// no signal that a write failed.
+        /// the encrypted bytes reach the file. Exceptions from a failed write reach the caller.
         /// </summary>
         public static void SerializeDataToFile(object ObjectToSerialize, string FilePath, bool UseEncryption) {
 
-            try {
+            ObjectToSerialize.GetType();
 
-                ObjectToSerialize.GetType();
+            var Serializer = new XmlSerializer(ObjectToSerialize.GetType());
 
-                var Serializer = new XmlSerializer(ObjectToSerialize.GetType());
+            if (UseEncryption) {
 
-                if (UseEncryption) {
+                byte[] EncryptedByteArray;
 
-                    byte[] EncryptedByteArray;
+                using (var stream = new MemoryStream(100)) {
 
-                    using (var stream = new MemoryStream(100)) {
+                    XmlWriter xw = new XmlTextWriter(stream, System.Text.Encoding.Unicode);
 
-                        XmlWriter xw = new XmlTextWriter(stream, System.Text.Encoding.Unicode);
+                    Serializer.Serialize(xw, ObjectToSerialize);
+                    // Closing the writer flushes the XML into the stream. Without this,
+                    // ToArray could return incomplete XML. ToArray still works on a closed
+                    // MemoryStream.
+                    xw.Close();
 
-                        Serializer.Serialize(xw, ObjectToSerialize);
-                        // Closing the writer flushes the XML into the stream. Without this,
-                        // ToArray could return incomplete XML. ToArray still works on a closed
-                        // MemoryStream.
-                        xw.Close();
+                    EncryptedByteArray = Crypto.Encrypt(stream.ToArray(), "ENCRYPTION_KEY_PLACEHOLDER");
+                    stream.Dispose();
+                }
 
-                        EncryptedByteArray = Crypto.Encrypt(stream.ToArray(), "ENCRYPTION_KEY_PLACEHOLDER");
-                        stream.Dispose();
-                    }
+                // FileMode.Create truncates any existing file, so the old contents are fully
+                // replaced.
+                using (FileStream fs = new FileStream(FilePath, FileMode.Create, FileAccess.Write)) {
+                    fs.Write(EncryptedByteArray, 0, EncryptedByteArray.Length);
+                }
 
-                    // FileMode.Create truncates any existing file, so the old contents are fully
-                    // replaced.
-                    using (FileStream fs = new FileStream(FilePath, FileMode.Create, FileAccess.Write)) {
-                        fs.Write(EncryptedByteArray, 0, EncryptedByteArray.Length);
-                    }
-
-                } else {
-                    FileStream fs = new FileStream(FilePath, FileMode.Create);
+            } else {
+                using (FileStream fs = new FileStream(FilePath, FileMode.Create)) {
                     XmlWriter xw = new XmlTextWriter(fs, System.Text.Encoding.Unicode);
 
                     Serializer.Serialize(xw, ObjectToSerialize);
                     xw.Close();
-                    fs.Close();
                 }
-
-            } catch (Exception) {
             }
         }
 
@@ -167,6 +161,7 @@ namespace PortableAppLauncher {
                 UserLookAndFeel.Default.SkinName = "TorvaNexDark";
                 
                 Application.Run(new StartForm());
+                mutex.ReleaseMutex();
 
             } else {
 
