@@ -2,7 +2,6 @@ using PortableAppLauncher.Classes;
 using System;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -38,8 +37,6 @@ namespace PortableAppLauncher {
         /// the encrypted bytes reach the file. Exceptions from a failed write reach the caller.
         /// </summary>
         public static void SerializeDataToFile(object ObjectToSerialize, string FilePath, bool UseEncryption) {
-
-            ObjectToSerialize.GetType();
 
             var Serializer = new XmlSerializer(ObjectToSerialize.GetType());
 
@@ -151,8 +148,7 @@ namespace PortableAppLauncher {
 
                 // The skin assembly must be registered before SkinName is set, or the skin name
                 // cannot be resolved.
-                Assembly AssemblyForSkins = typeof(TorvaNexWinforms).Assembly;
-				SkinManager.Default.RegisterAssembly(AssemblyForSkins);
+                SkinManager.Default.RegisterAssembly(typeof(TorvaNexWinforms).Assembly);
 
                 AppearanceObject.DefaultFont = new Font("Calibri", 11);
                 
@@ -174,7 +170,7 @@ namespace PortableAppLauncher {
                     Buttons = new[] { DialogResult.OK }
                 };
 
-                XtraMessageBox.Show(args).ToString();
+                XtraMessageBox.Show(args);
             }
         }
 
